@@ -182,8 +182,6 @@ public class ModeManagerR{
 		
 		// Defaults to level 1 when nothing is saved.
 		zombieModeLevel = PlayerPrefs.GetInt(ZombieModeLevel,1);
-		
-		zombieModeLevel = 4;
 	}
 	
 	public int getBombBreakModeLevel(int mapindex){

@@ -1,0 +1,12 @@
+/// <summary>
+/// The game modes that ModeManagerR names.
+/// </summary>
+public enum GameMode {
+	ZombieMode,
+	CompetitiveMode,
+	KnifeMode,
+	EliteMode,
+	HostageRescue,
+	BreakBomb,
+	SniperMode
+}
