@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Spawns the gangsters of competitive and knife modes; the hostage and bomb spawners share its loop.
+/// Spawns the gangsters of competitive and knife modes; the hostage, bomb and sniper spawners share its loop.
 /// </summary>
 public class GangsterQModeManager : MonoBehaviour {
 
