@@ -149,7 +149,7 @@ public class MapManagerR{
 	
 	public void CreateMap(){
 		// The prefab comes from setMapsRref; before that call, pref is null.
-		GameObject map = (GameObject)GameObject.Instantiate(((MapR)maps[curMapIndex-1]).getPref());
+		GameObject map = GameObject.Instantiate(((MapR)maps[curMapIndex-1]).getPref());
 		
 		// Runs after Instantiate so the static children of the new instance are batched together.
 		StaticBatchingUtility.Combine(map);
@@ -193,9 +193,7 @@ public class MapManagerR{
 		// Level 1 gives remainder 0 and mapMaping[0] = 9, so it returns 10. Level 11 wraps to the
 		// same entry. Level 0 or below gives a negative remainder in C#, and the array index
 		// throws.
-		int mapl = (level-1) % 10;
-			
-		return mapMaping[mapl] + 1;
+		return mapMaping[(level-1) % 10] + 1;
 	}
 	
 }
