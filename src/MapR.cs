@@ -85,13 +85,13 @@ public class MapR : Object {
 	public void  setMapRank(int level,int stars){
 		// Key is prefix, sprite name, then level, e.g. "M.rank" + "map1t" + 3 gives
 		// "M.rankmap1t3".
-		PlayerPrefs.SetInt(MapRank+spriteName+(level),stars);
+		PlayerPrefs.SetInt(MapRank+spriteName+level,stars);
 		PlayerPrefs.Flush();
 	
 	}
 
 	public int getMapRank(int level){
-       return PlayerPrefs.GetInt(MapRank+spriteName+(level),0);
+       return PlayerPrefs.GetInt(MapRank+spriteName+level,0);
 		
 	}
 	
